@@ -24,18 +24,18 @@ namespace Color_3
         public void InitializeComponent()
         {
             Application.LoadComponent(this, new Uri("/Color_3;component/Page.xaml", UriKind.Relative));
-            LayoutRoot = (Canvas)this.FindName("LayoutRoot");
-            back = (Rectangle)this.FindName("back");
-            tbAlert = (TextBlock)this.FindName("tbAlert");
-            rSlide = (Slider)this.FindName("rSlide");
-            gSlide = (Slider)this.FindName("gSlide");
-            bSlide = (Slider)this.FindName("bSlide");
-            nameTag = (TextBlock)this.FindName("nameTag");
-            star1 = (Path)this.FindName("star1");
-            star2 = (Path)this.FindName("star2");
-            star3 = (Path)this.FindName("star3");
-            star4 = (Path)this.FindName("star4");
-            myRect = (Rectangle)this.FindName("myRect");
+            LayoutRoot = (Canvas)FindName("LayoutRoot");
+            back = (Rectangle)FindName("back");
+            tbAlert = (TextBlock)FindName("tbAlert");
+            rSlide = (Slider)FindName("rSlide");
+            gSlide = (Slider)FindName("gSlide");
+            bSlide = (Slider)FindName("bSlide");
+            nameTag = (TextBlock)FindName("nameTag");
+            star1 = (Path)FindName("star1");
+            star2 = (Path)FindName("star2");
+            star3 = (Path)FindName("star3");
+            star4 = (Path)FindName("star4");
+            myRect = (Rectangle)FindName("myRect");
         }
     }
 }
