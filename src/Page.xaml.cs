@@ -20,9 +20,7 @@ namespace Color_3
         /// </summary>
         private void UserControl_Loaded(object sender, RoutedEventArgs e)
         {
-            // The full-size background rectangle uses the sample box's handler name, but that
-            // handler paints the background, not the sample box.
-            this.back.MouseLeftButtonDown += new MouseButtonEventHandler(this.myRect_MouseLeftButtonDown);
+            this.back.MouseLeftButtonDown += new MouseButtonEventHandler(this.back_MouseLeftButtonDown);
             this.star1.MouseLeftButtonDown += new MouseButtonEventHandler(this.star1_MouseLeftButtonDown);
             this.star2.MouseLeftButtonDown += new MouseButtonEventHandler(this.star2_MouseLeftButtonDown);
             this.star3.MouseLeftButtonDown += new MouseButtonEventHandler(this.star3_MouseLeftButtonDown);
@@ -69,7 +67,7 @@ namespace Color_3
             this.setColor();
         }
 
-        private void myRect_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
+        private void back_MouseLeftButtonDown(object sender, MouseButtonEventArgs e)
         {
             this.back.Fill = this.getColorBrush();
         }
