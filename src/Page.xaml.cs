@@ -85,9 +85,7 @@ namespace Color_3
             byte b = (byte)this.bSlide.Value;
 
             // Alpha 0xff makes the colour fully opaque, so only the sliders decide what shows.
-            SolidColorBrush brush = new SolidColorBrush(Color.FromArgb(0xff, r, g, b));
-
-            return brush;
+            return new SolidColorBrush(Color.FromArgb(0xff, r, g, b));
         }
 
         /// <summary>
@@ -100,9 +98,7 @@ namespace Color_3
             byte g = (byte)this.gSlide.Value;
             byte b = (byte)this.bSlide.Value;
 
-            SolidColorBrush brush = new SolidColorBrush(Color.FromArgb(0xff, r, g, b));
-
-            this.myRect.Fill = brush;
+            this.myRect.Fill = new SolidColorBrush(Color.FromArgb(0xff, r, g, b));
         }
 
     }
